@@ -20,7 +20,7 @@ namespace Plugin.Extension
             IFormatProvider formatProvider = null)
         {
             // A new sink is built on every call, so calling this twice forwards each event twice
-            // to the host log. A null format provider makes rendering fall back to the current
+            // to the host log. A null format provider makes rendering fall back to the invariant
             // culture.
             return loggerConfiguration.Sink(new IikoSink(formatProvider));
         }

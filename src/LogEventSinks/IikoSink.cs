@@ -22,13 +22,13 @@ namespace Plugin.Extension.LogEventSinks
 
             // The exception overload is chosen only when one is attached, so the host keeps its
             // stack trace.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
                 return;
             }
 
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
                 return;
@@ -40,8 +40,7 @@ namespace Plugin.Extension.LogEventSinks
                 return;
             }
 
-            // Warning, Fatal, Debug and Verbose all fall through to Warn, so fatal events lose
-            // their severity here.
+            // Warning, Debug and Verbose all fall through to Warn.
             PluginContext.Log.Warn(message);
         }
     }
